@@ -66,7 +66,7 @@ public static class Scenes
     public static string Menu()
     {
         var menu = LoadMenu();
-        menu.gameObject.SendMessage("Main");
+        menu.gameObject.SendMessage("Start");
         menu.gameObject.SendMessage("Update");
         var locks = Enumerable.Range(2, 11)
             .Select(n => (GameObject)typeof(MenuLevelLock).GetField($"LockedLevel{n}").GetValue(menu)).ToArray();

@@ -99,7 +99,7 @@ public class MenuLevelLock : MonoBehaviour
             LockedLevel12.active = true;
     }
 
-    public virtual void  Main (){
+    public virtual void  Start (){
         // GetInt returns 0 for a key that was never saved, which keeps the matching lock shown.
         levelReached1 = PlayerPrefs.GetInt("SavedLevel1");
         levelReached2 = PlayerPrefs.GetInt("SavedLevel2");
